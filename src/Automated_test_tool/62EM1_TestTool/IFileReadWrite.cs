@@ -1,0 +1,9 @@
+namespace AutomatedTestTool62EM1
+{
+    public interface IFileReadWrite
+    {
+        void SetFolderName(string folderName);
+        void SetFileName(string fileName);
+        void WriteToFile(string Data);
+    }
+}

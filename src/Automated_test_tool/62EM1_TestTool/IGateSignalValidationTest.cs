@@ -1,0 +1,48 @@
+namespace AutomatedTestTool62EM1
+{
+    public interface IGateSignalValidationTest
+    {
+        string DSATTriggerThreshold
+        {
+            get;
+            set;
+        }
+
+        string TwoLevelTurnOffTriggerThreshold
+        {
+            get;
+            set;
+        }
+
+        string Result
+        {
+            get;
+        }
+
+        void SetupScopeLoSideDSATFaultTest();
+
+        void SetupScopeHiSideDSATFaultTest();
+        
+        void SetupScopeToMeasureLoSideTrigFreq();
+        
+        void SetupScopeToMeasureHiSideTrigFreq();
+
+        void RunDSATHITest();
+
+        void RunDSATLoTest();
+
+        void RunTestDeadtimeHiSide();
+
+        void RunTestDeadtimeLoSide();
+
+        void RunTestNormalTurnOffHiSide();
+
+        void RunTestNormalTurnOffLoSide();
+
+        void SelectChannelAndScaleFreqMeas();
+
+        void ResetPreviousCalls();
+
+        void Clear();
+    }
+}

@@ -1,0 +1,14 @@
+namespace AutomatedTestTool62EM1
+{
+    public interface IRunDSATTests
+    {
+        string Result
+        {
+            get;
+        }
+
+        void RunHiSideDSATTest();
+
+        void RunLoSideDSATTest();
+    }
+}
