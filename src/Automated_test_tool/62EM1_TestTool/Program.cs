@@ -1,6 +1,6 @@
 using System;
 using HidLibrary;
-using Keithley2220InteropLib;
+using Keithly2220InteropLib;
 using TeKScopedll4_8;
 
 namespace AutomatedTestTool62EM1

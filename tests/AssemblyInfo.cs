@@ -1,0 +1,4 @@
+using Xunit;
+
+// the tests open forms: one at a time
+[assembly: CollectionBehavior(DisableTestParallelization = true)]

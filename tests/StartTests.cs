@@ -1,0 +1,23 @@
+using TeKScopedll4_8;
+using Xunit;
+using static AutomatedTestTool62EM1.Tests.Helpers;
+
+namespace AutomatedTestTool62EM1.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void MainFormOpensWithTheInstrumentsConnectedAndTheVersionInItsTitle()
+        {
+            using (var form = new MainForm62EM1())
+            {
+                form.Show();
+
+                Assert.EndsWith("-v1.4.8.0", form.Text);
+                Assert.True(Private<IKeithlyPowerSupplyControl>(form, "KeithlyPowerSupplyControlObj").IsDeviceConnected());
+                Assert.True(Private<IPCTSCommLib>(form, "VALNEBEXCommObj").IsVALNEBEXConnected());
+                Assert.True(Private<ITekScope>(form, "TekScope")._IsConnected);
+            }
+        }
+    }
+}
