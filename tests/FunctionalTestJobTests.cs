@@ -1,0 +1,79 @@
+using System.IO;
+using System.Linq;
+using Xunit;
+using static AutomatedTestTool62EM1.Tests.Helpers;
+
+namespace AutomatedTestTool62EM1.Tests
+{
+    public class FunctionalTestJobTests
+    {
+        [Fact]
+        public void GoodBoardPassesAsPart00001AndFailsTheGateOnLimitsOfPart00079()
+        {
+            DeleteSessionFiles("TestData62EM1-00001_Func_*.csv");
+            DeleteSessionFiles("TestData62EM1-00079_Func_*.csv");
+            using (var form = new MainForm62EM1())
+            {
+                form.Show();
+
+                RunTest(form, "eM100001ToolStripMenuItem", "checkBoxSelectFunctional", "SN-00001");
+                Assert.Equal("PASS", TextOf(form, "labelResult"));
+                Assert.Equal("15V", TextOf(form, "textBoxTrigLevInput"));
+                Assert.Equal("Low Active", TextOf(form, "textBoxFaultLevel"));
+                foreach (string check in new[] { "labelHiTriggerVoltageStat", "labelLoTriggerVoltageStat", "labelUVLOTestStat", "labelOVLOTestStat", "labelDSATHIStat", "labelDSATLoStat", "labelDigital5VStat", "labelTempMonitroStat", "labelDCLinkMonitorStat" })
+                {
+                    Assert.Equal("PASS", TextOf(form, check));
+                }
+                string[] csv = SessionFileLines("TestData62EM1-00001_Func_*.csv");
+                Assert.StartsWith("Serial #s,Lo Off Gate Voltage,Hi On Gate Voltage,", csv[0]);
+                Assert.Equal(2, csv.Length);
+                Assert.StartsWith("SN-00001,5,19,5,19,5,22.5,7.5,5,5,22.5,7.5,5,5,10000,50,10000,50,31250,55,31250,50,PASS,", csv[1]);
+
+                RunTest(form, "eM100079ToolStripMenuItem", "checkBoxSelectFunctional", "SN-00079");
+                Assert.Equal("FAIL", TextOf(form, "labelHiTriggerVoltageStat"));
+                Assert.Equal("FAIL", TextOf(form, "labelLoTriggerVoltageStat"));
+                Assert.Equal("PASS", TextOf(form, "labelDigital5VStat"));
+                Assert.Equal("FAIL", TextOf(form, "labelResult"));
+                Assert.Contains(",FAIL,", SessionFileLines("TestData62EM1-00079_Func_*.csv")[1]);
+            }
+        }
+
+        [Fact]
+        public void LogDataLogsTheElapsedTimeOfEachRunUntilItIsClickedAgain()
+        {
+            string log = Path.Combine(SessionData, "FunctionTestTimeLogger.txt");
+            File.Delete(log);
+            using (var form = new MainForm62EM1())
+            {
+                form.Show();
+                var logData = Private<System.Windows.Forms.ToolStripMenuItem>(form, "logDataStripMenuItem");
+
+                logData.PerformClick();
+                RunTest(form, "eM100001ToolStripMenuItem", "checkBoxSelectFunctional", "SN-LOG");
+                Assert.True(logData.Checked);
+                Assert.Single(File.ReadAllLines(log).Where(line => line.StartsWith("Elapsed Time  in ms --> ")));
+
+                logData.PerformClick();
+                RunTest(form, "eM100001ToolStripMenuItem", "checkBoxSelectFunctional", "SN-NOLOG");
+                Assert.False(logData.Checked);
+                Assert.Single(File.ReadAllLines(log).Where(line => line.StartsWith("Elapsed Time")));
+            }
+        }
+
+        [Fact]
+        public void RunTestWithoutASerialNumberAsksForItAndRunsNothing()
+        {
+            DeleteSessionFiles("TestData62EM1-00001_Func_*.csv");
+            using (var form = new MainForm62EM1())
+            {
+                form.Show();
+
+                string caption = CaptionOfMessageBoxShownBy(() => RunTest(form, "eM100001ToolStripMenuItem", "checkBoxSelectFunctional", " "));
+
+                Assert.Equal("Device Serial Number", caption);
+                Assert.Empty(Directory.GetFiles(SessionData, "TestData62EM1-00001_Func_*.csv"));
+                Assert.Equal("Running...", TextOf(form, "labelHiTriggerVoltageStat"));
+            }
+        }
+    }
+}
