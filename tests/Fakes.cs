@@ -74,3 +74,60 @@ namespace AutomatedTestTool62EM1.Tests
         public void SetIVOut() { }
     }
 }
+
+namespace AutomatedTestTool62EM1.Tests
+{
+    // scope measurements that answer, one after the other, the results each test queues
+    internal class FakeGateSignals : IGateSignalValidationTest
+    {
+        private readonly System.Collections.Generic.Queue<string> results;
+
+        public FakeGateSignals(params string[] results)
+        {
+            this.results = new System.Collections.Generic.Queue<string>(results);
+        }
+
+        public string DSATTriggerThreshold { get; set; }
+        public string TwoLevelTurnOffTriggerThreshold { get; set; }
+        public string Result { get; private set; }
+        public int Measurements { get; private set; }
+
+        public void SetupScopeLoSideDSATFaultTest() { }
+        public void SetupScopeHiSideDSATFaultTest() { }
+        public void SetupScopeToMeasureLoSideTrigFreq() => Measure();
+        public void SetupScopeToMeasureHiSideTrigFreq() => Measure();
+        public void RunDSATHITest() => Measure();
+        public void RunDSATLoTest() => Measure();
+        public void RunTestDeadtimeHiSide() => Measure();
+        public void RunTestDeadtimeLoSide() => Measure();
+        public void RunTestNormalTurnOffHiSide() => Measure();
+        public void RunTestNormalTurnOffLoSide() => Measure();
+        public void SelectChannelAndScaleFreqMeas() { }
+        public void ResetPreviousCalls() { }
+        public void Clear() { }
+
+        private void Measure()
+        {
+            Measurements++;
+            Result = results.Dequeue();
+        }
+    }
+
+    // a trigger setup that only takes the calls
+    internal class FakeTriggerSetup : ICustomTriggerSetup
+    {
+        public int TriggerLevel { get; set; }
+        public void SetCustomTrigger() { }
+        public void StartTrigger() { }
+        public void SendOneShot() { }
+        public void StopTrigger() { }
+        public void SelectTriggerOperationModeToContinuous() { }
+        public void SelectClockFrequency() { }
+        public void GenerateHiSideDSAT() { }
+        public void ClearHiSideDSAT() { }
+        public void GenerateLoSideDSAT() { }
+        public void ClearLoSideDSAT() { }
+        public void Init() { }
+        public void DInit() { }
+    }
+}

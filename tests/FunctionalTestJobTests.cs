@@ -68,7 +68,7 @@ namespace AutomatedTestTool62EM1.Tests
             {
                 form.Show();
 
-                string caption = CaptionOfMessageBoxShownBy(() => RunTest(form, "eM100001ToolStripMenuItem", "checkBoxSelectFunctional", " "));
+                string caption = CaptionOfDialogShownBy(() => RunTest(form, "eM100001ToolStripMenuItem", "checkBoxSelectFunctional", " "));
 
                 Assert.Equal("Device Serial Number", caption);
                 Assert.Empty(Directory.GetFiles(SessionData, "TestData62EM1-00001_Func_*.csv"));

@@ -65,8 +65,8 @@ namespace AutomatedTestTool62EM1.Tests
             Private<Button>(form, "buttonRunTest").PerformClick();
         }
 
-        // runs the action, closes the message box it shows and returns that box's caption
-        public static string CaptionOfMessageBoxShownBy(Action action)
+        // runs the action, closes the dialog it shows and returns that dialog's caption
+        public static string CaptionOfDialogShownBy(Action action)
         {
             string caption = null;
             using (var timer = new Timer { Interval = 200 })
