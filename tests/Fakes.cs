@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace AutomatedTestTool62EM1.Tests
 {
@@ -73,18 +74,15 @@ namespace AutomatedTestTool62EM1.Tests
         public bool IsDeviceConnected() => true;
         public void SetIVOut() { }
     }
-}
 
-namespace AutomatedTestTool62EM1.Tests
-{
     // scope measurements that answer, one after the other, the results each test queues
     internal class FakeGateSignals : IGateSignalValidationTest
     {
-        private readonly System.Collections.Generic.Queue<string> results;
+        private readonly Queue<string> results;
 
         public FakeGateSignals(params string[] results)
         {
-            this.results = new System.Collections.Generic.Queue<string>(results);
+            this.results = new Queue<string>(results);
         }
 
         public string DSATTriggerThreshold { get; set; }
