@@ -4,6 +4,7 @@
 // with [0]=0, [1]=command, [2..]=payload, worked out from the bench state.
 using System;
 using System.Collections.Generic;
+using System.Threading;
 using SimulatedBench;
 
 namespace HidLibrary
@@ -32,20 +33,35 @@ namespace HidLibrary
     public class HidDevice
     {
         private const double AdcBitResolution = 0.00030517578125;
+        private const int MonitorInterval = 500;
 
         // volts on ADC channel index 0..7 while the BUT is powered (negative ones as magnitudes)
         private static readonly double[] PositiveInputs = { 5.0, 19.0, 22.5, 19.0, 22.5, 5.0, 5.0, 0 };
         private static readonly double[] NegativeInputs = { 7.5, 5.0, 7.5, 5.0, 5.0, 5.0, 0, 0 };
 
         private readonly byte[] answer = new byte[65];
+        private bool monitoring;
 
         public bool IsConnected { get; private set; }
 
-        public bool MonitorDeviceEvents { get; set; }
+        // switching monitoring on starts the device monitor on a background thread
+        public bool MonitorDeviceEvents
+        {
+            get { return monitoring; }
+            set
+            {
+                bool start = value && !monitoring;
+                monitoring = value;
+                if (start)
+                {
+                    new Thread(MonitorDevice) { IsBackground = true }.Start();
+                }
+            }
+        }
 
-        // the simulated board stays plugged in, so neither event ever fires
-        public event Action Inserted { add { } remove { } }
+        public event Action Inserted;
 
+        // the simulated board stays plugged in, so Removed never fires
         public event Action Removed { add { } remove { } }
 
         public void OpenDevice()
@@ -107,6 +123,17 @@ namespace HidLibrary
                     // control registers: the trigger start/stop mode is the command's byte 7
                     Bench.TriggerRunning = report[8] == 0xFF;
                     break;
+            }
+        }
+
+        // the monitor's first look, a moment after it starts (time for the callers to subscribe),
+        // finds the board plugged in
+        private void MonitorDevice()
+        {
+            Thread.Sleep(MonitorInterval);
+            if (monitoring)
+            {
+                Inserted?.Invoke();
             }
         }
 
