@@ -3,14 +3,16 @@ using System.Collections.Generic;
 
 namespace AutomatedTestTool62EM1.Tests
 {
-    // a VALNEBEX board whose readings each test sets: ADC counts per group, PWM counts, status inputs
+    // a VALNEBEX board whose readings each test sets: ADC counts per group or per input, PWM counts, status inputs
     internal class FakeBoard : IPCTSCommLib
     {
         private readonly byte[] answer = new byte[65];
         private bool positiveGroup;
+        private int channel;
 
         public ushort PositiveCount { get; set; }
         public ushort NegativeCount { get; set; }
+        public Dictionary<(bool positive, int channel), ushort> InputCounts { get; } = new Dictionary<(bool positive, int channel), ushort>();
         public ushort[] TriggerCounts { get; set; } = new ushort[2];
         public ushort[] MonitorCounts { get; set; } = new ushort[4];
         public byte StatusInputs { get; set; } = 0xFF;
@@ -26,10 +28,11 @@ namespace AutomatedTestTool62EM1.Tests
             if (data[0] == TestCommandList62EM1.ADC_Neg_Chns_1_8_Gain_Chn_Sel || data[0] == TestCommandList62EM1.ADC_Pos_Chns_1_8_Gain_Chn_Sel)
             {
                 positiveGroup = data[0] == TestCommandList62EM1.ADC_Pos_Chns_1_8_Gain_Chn_Sel;
+                channel = data[2];
             }
             else if (data[0] == TestCommandList62EM1.Get_Test_Board_ADC_Samples)
             {
-                Put(positiveGroup ? PositiveCount : NegativeCount);
+                Put(InputCounts.TryGetValue((positiveGroup, channel), out ushort count) ? count : positiveGroup ? PositiveCount : NegativeCount);
             }
             else if (data[0] == TestCommandList62EM1.Get_Test_Board_Trig_PWM_Measurements)
             {

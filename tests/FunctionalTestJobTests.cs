@@ -39,6 +39,47 @@ namespace AutomatedTestTool62EM1.Tests
         }
 
         [Fact]
+        public void TheBoardFailsOnAFailedDsatCheckOrAFailedDigitalOrHighSideRail()
+        {
+            using (var form = new MainForm62EM1())
+            {
+                form.Show();
+                Assert.True(PassesDsatAndHighSideChecks(form, GoodBoard()));
+
+                FakeBoard noDsat = GoodBoard();
+                noDsat.StatusInputs = TestCommandList62EM1.All_Fault_LA; // the lock-outs raise their fault, DSAT does not
+                Assert.False(PassesDsatAndHighSideChecks(form, noDsat));
+
+                // digital +5 V, high +Vunreg, high +5 V and high -5 V each read 0 V in turn
+                foreach (var input in new[] { (true, 0), (true, 4), (true, 5), (false, 4) })
+                {
+                    FakeBoard board = GoodBoard();
+                    board.InputCounts[input] = 0;
+                    Assert.False(PassesDsatAndHighSideChecks(form, board));
+                }
+            }
+        }
+
+        // 5 V on the +5 V rails, 22.5 V and 7.5 V on the high side's unregulated ones, both halves' DSAT faults
+        private static FakeBoard GoodBoard()
+        {
+            var board = new FakeBoard { PositiveCount = 3277, NegativeCount = 4096, StatusInputs = TestCommandList62EM1.All_Lo_Hi_Fault_LA };
+            board.InputCounts[(true, 4)] = 14746;
+            board.InputCounts[(false, 2)] = 6144;
+            return board;
+        }
+
+        private static bool PassesDsatAndHighSideChecks(MainForm62EM1 form, FakeBoard board)
+        {
+            SetPrivate(form, "FunctionalTest62EM1Obj", new FunctionalTest62EM1(board, new FakeSupply()));
+            SetPrivate(form, "_IsTestPass", true);
+            CallPrivate(form, "CheckHiLoDSATAndUVLOOVLOTest");
+            CallPrivate(form, "CheckDigitalPos5V");
+            CallPrivate(form, "CheckHiSideRegulatedAndUnregulatedVoltages");
+            return Private<bool>(form, "_IsTestPass");
+        }
+
+        [Fact]
         public void LogDataLogsTheElapsedTimeOfEachRunUntilItIsClickedAgain()
         {
             string log = Path.Combine(SessionData, "FunctionTestTimeLogger.txt");

@@ -22,6 +22,7 @@ namespace AutomatedTestTool62EM1.Tests
                 Assert.True(part00057UnCoated.Checked);
                 Assert.Equal("TestData62EM1-00057", Private<string>(form, "_csvfilename"));
                 Assert.Equal("62EM1_00057_000_UC.set", Private<string>(form, "_scopesetupfilename"));
+                Assert.Equal("8", Private<string>(form, "TwoLevelTurnOffTriggerThreshold"));
                 Assert.Equal(SelectedTestType.EM100057, Private<SelectedTestType>(form, "_selectedTestType"));
                 Assert.Equal(255, Private<GetLimitsDeadTime>(form, "_deadtimeLimit").LValue);
                 Assert.Equal(5.5, Private<GetLimitsFreq>(form, "_limitsFreq").UValue);

@@ -689,6 +689,14 @@ namespace AutomatedTestTool62EM1
             result = FunctionalTest62EM1Obj.Result.Split(new char[] { '+' });
             UpdateLabel(result[0], labelDSATHIStat);
             UpdateLabel(result[1], labelDSATLoStat);
+            if ((string.IsNullOrEmpty(result[0])) || result[0].Contains("FAIL"))
+            {
+                _IsTestPass = false;
+            }
+            if ((string.IsNullOrEmpty(result[1])) || result[1].Contains("FAIL"))
+            {
+                _IsTestPass = false;
+            }
 
             FunctionalTest62EM1Obj.RunOverVoltageLockOutAndUnderVoltageLockOutDetection();
             result = FunctionalTest62EM1Obj.Result.Split(new char[] { '+' });
@@ -716,7 +724,7 @@ namespace AutomatedTestTool62EM1
             DataBuilder.Append(result[0]);//NOTE - Digital +5V Volts Value
             DataBuilder.Append(",");
 
-            if ((string.IsNullOrEmpty(result[0])) || result[0].Contains("FAIL"))
+            if ((string.IsNullOrEmpty(result[1])) || result[1].Contains("FAIL"))
             {
                 _IsTestPass = false;
             }
@@ -731,6 +739,10 @@ namespace AutomatedTestTool62EM1
             UpdateLabel(result[1], labelHiPosVunregTestStat);
             DataBuilder.Append(result[0]);//NOTE - Hi Pos Vunreg Volts Value
             DataBuilder.Append(",");
+            if ((string.IsNullOrEmpty(result[1])) || result[1].Contains("FAIL"))
+            {
+                _IsTestPass = false;
+            }
 
             FunctionalTest62EM1Obj.CheckHiNegUnregVoltage();
             result = FunctionalTest62EM1Obj.Result.Split(new char[] { '+' });
@@ -753,7 +765,7 @@ namespace AutomatedTestTool62EM1
             UpdateLabel(result[1], labelHighPos5VTestStat);
             DataBuilder.Append(result[0]);//NOTE - Hi Pos 5V Volts Value
             DataBuilder.Append(",");
-            if ((string.IsNullOrEmpty(result[0])) || result[0].Contains("FAIL"))
+            if ((string.IsNullOrEmpty(result[1])) || result[1].Contains("FAIL"))
             {
                 _IsTestPass = false;
             }
@@ -764,7 +776,7 @@ namespace AutomatedTestTool62EM1
             UpdateLabel(result[1], labelHighNeg5VTestStat);
             DataBuilder.Append(result[0]);//NOTE - Hi Neg 5V Volts Value
             DataBuilder.Append(",");
-            if ((string.IsNullOrEmpty(result[0])) || result[0].Contains("FAIL"))
+            if ((string.IsNullOrEmpty(result[1])) || result[1].Contains("FAIL"))
             {
                 _IsTestPass = false;
             }
@@ -1214,6 +1226,7 @@ namespace AutomatedTestTool62EM1
                 _IsScopeSetupComplete = false;
                 checkBoxHeartBeat.Checked = false;
                 SetDSATTriggerLevel = "15";
+                TwoLevelTurnOffTriggerThreshold = "8";
                 checkBoxHeartBeat.Enabled = true;
             }
             if (_log == true)
