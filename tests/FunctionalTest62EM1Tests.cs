@@ -66,7 +66,7 @@ namespace AutomatedTestTool62EM1.Tests
         }
 
         [Fact]
-        public void DsatAndLockOutChecksFailWhenOnlyTheHighSideRaisesAFault()
+        public void DsatAndLockOutChecksPassOnlyOnTheFaultsOfBothHalvesInThePartsFaultLevel()
         {
             board.StatusInputs = TestCommandList62EM1.Hi_Fault_LA;
 
@@ -75,9 +75,33 @@ namespace AutomatedTestTool62EM1.Tests
             test.RunOverVoltageLockOutAndUnderVoltageLockOutDetection();
             Assert.Equal("FAIL+FAIL", test.Result);
 
+            board.StatusInputs = TestCommandList62EM1.No_Faults_LA; // the high-active pattern of all faults
+            test.RunOverVoltageLockOutAndUnderVoltageLockOutDetection();
+            Assert.Equal("FAIL+FAIL", test.Result);
+
             board.StatusInputs = TestCommandList62EM1.All_Lo_Hi_Fault_LA;
             test.CheckDSATHILOFault();
             Assert.Equal("PASS+PASS", test.Result);
+
+            test.ConfigureCustomerSetup(SelectedTestType.EM100010); // high-active faults
+            test.CheckDSATHILOFault();
+            Assert.Equal("FAIL+FAIL", test.Result);
+            board.StatusInputs = TestCommandList62EM1.All_Lo_Hi_Fault_HA;
+            test.CheckDSATHILOFault();
+            Assert.Equal("PASS+PASS", test.Result);
+        }
+
+        [Fact]
+        public void DisposingOneTestLeavesTheOthersReadingTheBoard()
+        {
+            new FunctionalTest62EM1(new FakeBoard(), new FakeSupply()).Dispose();
+            board.PositiveCount = 3277;
+
+            test.CheckDigital5VOutput();
+            Assert.Equal("5+PASS", test.Result);
+            var next = new FunctionalTest62EM1(board, new FakeSupply());
+            next.CheckDigital5VOutput();
+            Assert.Equal("5+PASS", next.Result);
         }
 
         [Fact]

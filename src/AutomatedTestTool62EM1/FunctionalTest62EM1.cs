@@ -6,8 +6,8 @@ namespace AutomatedTestTool62EM1
     private IKeithlyPowerSupplyControl KeithlyPowerSupplyControlObj;
     
     #region ClassVariables
-    private static byte[] USB_OUTBuffer = new byte[64];
-    private static byte[] USB_INBuffer = new byte[65];
+    private byte[] USB_OUTBuffer = new byte[64];
+    private byte[] USB_INBuffer = new byte[65];
     /* min and Max gate on/off voltage values in volts */
     private static double GV_On_Min = 17.0;
     private static double GV_On_Max = 21.0;
@@ -548,7 +548,7 @@ namespace AutomatedTestTool62EM1
       
       /*and cop is asserted, C2E1 in both tights cause fault*/
       /* so C2E1L and C2E1H cause fault*/
-      if (USB_INBuffer[2] == TestCommandList62EM1.All_Lo_Hi_Fault_LA)
+      if (USB_INBuffer[2] == (Fault_Level ? TestCommandList62EM1.All_Lo_Hi_Fault_HA : TestCommandList62EM1.All_Lo_Hi_Fault_LA))
         Result += "PASS+PASS";
       else
       {
@@ -609,8 +609,8 @@ namespace AutomatedTestTool62EM1
 
       /*check to see if UVP raise a fault*/            
       GetTestBoardLatchStatus();
-      if ((USB_INBuffer[2] == TestCommandList62EM1.All_Fault_LA) || (USB_INBuffer[2] == TestCommandList62EM1.All_Fault_HA) ||
-         (USB_INBuffer[2] == TestCommandList62EM1.All_Lo_Hi_Fault_HA) || (USB_INBuffer[2] == TestCommandList62EM1.All_Lo_Hi_Fault_LA))
+      if ((USB_INBuffer[2] == (Fault_Level ? TestCommandList62EM1.All_Fault_HA : TestCommandList62EM1.All_Fault_LA)) ||
+         (USB_INBuffer[2] == (Fault_Level ? TestCommandList62EM1.All_Lo_Hi_Fault_HA : TestCommandList62EM1.All_Lo_Hi_Fault_LA)))
         Result += "PASS";
       else
       {
@@ -641,8 +641,8 @@ namespace AutomatedTestTool62EM1
 
       /*check to see if OVP raise a fault*/
       GetTestBoardLatchStatus();
-      if ((USB_INBuffer[2] == TestCommandList62EM1.All_Fault_LA) || (USB_INBuffer[2] == TestCommandList62EM1.All_Fault_HA) ||
-          (USB_INBuffer[2] == TestCommandList62EM1.All_Lo_Hi_Fault_HA) || (USB_INBuffer[2] == TestCommandList62EM1.All_Lo_Hi_Fault_LA))
+      if ((USB_INBuffer[2] == (Fault_Level ? TestCommandList62EM1.All_Fault_HA : TestCommandList62EM1.All_Fault_LA)) ||
+          (USB_INBuffer[2] == (Fault_Level ? TestCommandList62EM1.All_Lo_Hi_Fault_HA : TestCommandList62EM1.All_Lo_Hi_Fault_LA)))
         Result += "+PASS";
       else
       {
