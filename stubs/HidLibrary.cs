@@ -22,12 +22,17 @@ namespace HidLibrary
 
     public class HidDeviceData
     {
+        public enum ReadStatus { Success }
+
         public HidDeviceData(byte[] data)
         {
             Data = data;
         }
 
         public byte[] Data { get; }
+
+        // the simulated board answers every read in time
+        public ReadStatus Status => ReadStatus.Success;
     }
 
     public class HidDevice

@@ -83,6 +83,11 @@ namespace AutomatedTestTool62EM1
             if (_device != null && _device.IsConnected)
             {
                 HidDeviceData hidDeviceData = _device.Read(_timeout);
+                if (hidDeviceData.Status != HidDeviceData.ReadStatus.Success)
+                {
+                    Array.Clear(Data, 0, Data.Length);
+                    return;
+                }
                 Array.Copy(hidDeviceData.Data, Data, hidDeviceData.Data.Length);
             }
 
@@ -90,11 +95,13 @@ namespace AutomatedTestTool62EM1
 
         private void _device_Removed()
         {
+            _IsDeviceConnected = false;
             OnUpdate(new EventArgsCommon(false));
         }
 
         private void _device_Inserted()
         {
+            _IsDeviceConnected = true;
             OnUpdate(new EventArgsCommon(true));
         }
         #endregion
