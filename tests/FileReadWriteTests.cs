@@ -26,6 +26,12 @@ namespace AutomatedTestTool62EM1.Tests
                 "Serial #s, Consumption Current (mA), Lo Gate Trig Freq,Hi Gate Trig Freq, DSAT Hi, DSAT Lo, 2L Turn Off Hi, 2L Turn Off Lo, Hi DeadTime,Lo DeadTime, Result, DateTime\r\nSN3,120\r\n",
                 File.ReadAllText(Path.Combine(SessionData, "Rows_PostCC_1.csv")));
             Assert.Equal("line\r\n", File.ReadAllText(Path.Combine(SessionData, "Rows_1.txt")));
+
+            var renamed = new FileReadWrite("Rows_Func_2.csv", "SessionData");
+            renamed.SetFileName("Rows_PostCC_2.csv");
+            renamed.WriteToFile("SN4,120");
+            Assert.Single(File.ReadAllLines(Path.Combine(SessionData, "Rows_Func_2.csv")));
+            Assert.EndsWith(" Result, DateTime\r\nSN4,120\r\n", File.ReadAllText(Path.Combine(SessionData, "Rows_PostCC_2.csv")));
         }
     }
 }

@@ -71,11 +71,15 @@ namespace AutomatedTestTool62EM1
         public void SetFileName(string fileName)
         {
             this.fileName = fileName;
+            FilePath = GetFilePath();
+            CreateFile();
         }
 
         public void SetFolderName(string folderName)
         {
             this.folderName = folderName;
+            FilePath = GetFilePath();
+            CreateFile();
         }
 
         public void WriteToFile(string Data)
