@@ -661,6 +661,8 @@ namespace AutomatedTestFixture62EM1
             _splitArray = FunctionalTest62EM1Obj.Result.Split(new char[] { '+' });
             UpdateLabel(_splitArray[0], labelDSATHIStat);
             UpdateLabel(_splitArray[1], labelDSATLoStat);
+            if (string.IsNullOrEmpty(_splitArray[0]) || _splitArray[0].Contains("FAIL")) _IsTestPass = false;
+            if (string.IsNullOrEmpty(_splitArray[1]) || _splitArray[1].Contains("FAIL")) _IsTestPass = false;
             FunctionalTest62EM1Obj.RunOverVoltageLockOutAndUnderVoltageLockOutDetection();
             _splitArray = FunctionalTest62EM1Obj.Result.Split(new char[] { '+' });
             UpdateLabel(_splitArray[0], labelUVLOTestStat);
@@ -680,7 +682,7 @@ namespace AutomatedTestFixture62EM1
             UpdateLabel(_splitArray[1], labelDigital5VStat);
             DataBuilder.Append(_splitArray[0]);
             DataBuilder.Append(",");
-            if (string.IsNullOrEmpty(_splitArray[0]) || _splitArray[0].Contains("FAIL")) _IsTestPass = false;
+            if (string.IsNullOrEmpty(_splitArray[1]) || _splitArray[1].Contains("FAIL")) _IsTestPass = false;
 
 
         }
@@ -696,6 +698,7 @@ namespace AutomatedTestFixture62EM1
             UpdateLabel(_splitArray[1], labelHiPosVunregTestStat);
             DataBuilder.Append(_splitArray[0]);
             DataBuilder.Append(",");
+            if (string.IsNullOrEmpty(_splitArray[1]) || _splitArray[1].Contains("FAIL")) _IsTestPass = false;
             FunctionalTest62EM1Obj.CheckHiNegUnregVoltage();
             _splitArray = FunctionalTest62EM1Obj.Result.Split(new char[] { '+' });
             textBoxHighNegVunreg.Text = _splitArray[0];
@@ -710,14 +713,14 @@ namespace AutomatedTestFixture62EM1
             UpdateLabel(_splitArray[1], labelHighPos5VTestStat);
             DataBuilder.Append(_splitArray[0]);
             DataBuilder.Append(",");
-            if (string.IsNullOrEmpty(_splitArray[0]) || _splitArray[0].Contains("FAIL")) _IsTestPass = false;
+            if (string.IsNullOrEmpty(_splitArray[1]) || _splitArray[1].Contains("FAIL")) _IsTestPass = false;
             FunctionalTest62EM1Obj.CheckHiNeg5VOutVoltage();
             _splitArray = FunctionalTest62EM1Obj.Result.Split(new char[] { '+' });
             textBoxHiNeg5V.Text = _splitArray[0];
             UpdateLabel(_splitArray[1], labelHighNeg5VTestStat);
             DataBuilder.Append(_splitArray[0]);
             DataBuilder.Append(",");
-            if (string.IsNullOrEmpty(_splitArray[0]) || _splitArray[0].Contains("FAIL")) _IsTestPass = false;
+            if (string.IsNullOrEmpty(_splitArray[1]) || _splitArray[1].Contains("FAIL")) _IsTestPass = false;
         }
         /// <summary>
         /// Low side Regulated And Unregulated Voltages
@@ -873,6 +876,9 @@ namespace AutomatedTestFixture62EM1
             {
                 _menuitem.Checked = false;
             }
+            //the next part number loads its own scope setup when Gate Signal Validation is ticked again
+            _IsScopeSetupComplete = false;
+            checkBoxHeartBeat.Checked = false;
         }
 
         /// <summary>

@@ -12,8 +12,8 @@ namespace AutomatedTestFixture62EM1
 
         public string Result { get; private set; }
 
-        private static byte[] USB_OUTBuffer = new byte[64];
-        private static byte[] USB_INBuffer = new byte[65];
+        private byte[] USB_OUTBuffer = new byte[64];
+        private byte[] USB_INBuffer = new byte[65];
 
 
         private static double GV_On_Min = 17;
@@ -428,7 +428,7 @@ namespace AutomatedTestFixture62EM1
             DisableC2E1AndE2GroundRelays();
             GetTestBoardLatchStatus();
 
-            if (USB_INBuffer[2] == TestCommandList62EM1.All_Lo_Hi_Fault_LA)
+            if (USB_INBuffer[2] == (Fault_Level ? TestCommandList62EM1.All_Lo_Hi_Fault_HA : TestCommandList62EM1.All_Lo_Hi_Fault_LA))
             {
                 Result += "PASS+PASS";
             }
@@ -481,8 +481,7 @@ namespace AutomatedTestFixture62EM1
             SetVoltageLevelBUT(12);
             Thread.Sleep(200);
             GetTestBoardLatchStatus();
-            CheckCustomerSelectionFault();
-            if (USB_INBuffer[2] == TestCommandList62EM1.All_Lo_Hi_Fault_LA)
+            if (USB_INBuffer[2] == (Fault_Level ? TestCommandList62EM1.All_Lo_Hi_Fault_HA : TestCommandList62EM1.All_Lo_Hi_Fault_LA))
             {
                 Result += "PASS";
             }
@@ -504,8 +503,7 @@ namespace AutomatedTestFixture62EM1
             SetVoltageLevelBUT(17.2);
             Thread.Sleep(200);
             GetTestBoardLatchStatus();
-            CheckCustomerSelectionFault();
-            if (USB_INBuffer[2] == TestCommandList62EM1.All_Lo_Hi_Fault_LA)
+            if (USB_INBuffer[2] == (Fault_Level ? TestCommandList62EM1.All_Lo_Hi_Fault_HA : TestCommandList62EM1.All_Lo_Hi_Fault_LA))
             {
                 Result += "+PASS";
             }
