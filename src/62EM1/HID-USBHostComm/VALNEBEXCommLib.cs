@@ -65,16 +65,23 @@ namespace AutomatedTestFixture62EM1
         {
             if (_device == null || !_device.IsConnected) return;
             HidDeviceData inData = _device.Read(_timeout);
+            if (inData.Status != HidDeviceData.ReadStatus.Success)
+            {
+                Array.Clear(Data, 0, Data.Length);
+                return;
+            }
             Array.Copy(inData.Data, (Array)Data, inData.Data.Length);
         }
 
         void _device_Removed()
         {
+            _IsDeviceConnected = false;
             OnUpdate(new EventArgsCommon(false));
         }
 
         void _device_Inserted()
         {
+            _IsDeviceConnected = true;
             OnUpdate(new EventArgsCommon(true));
         }
     }

@@ -55,7 +55,17 @@ namespace AutomatedTestFixture62EM1
             return file;
         }
 
-        public void SetFileName(String fileName) => this.fileName = fileName;
-        public void SetFolderName(String folderName) => this.folderName = folderName;
+        public void SetFileName(String fileName)
+        {
+            this.fileName = fileName;
+            FilePath = GetFilePath();
+            CreateFile();
+        }
+        public void SetFolderName(String folderName)
+        {
+            this.folderName = folderName;
+            FilePath = GetFilePath();
+            CreateFile();
+        }
     }
 }
