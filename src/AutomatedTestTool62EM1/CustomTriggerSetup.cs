@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Threading;
-using NorveRix;
+using HidLibrary;
 
 
 namespace AutomatedTestTool62EM1
