@@ -1990,7 +1990,7 @@ namespace AutomatedTestFixture62EM1
             this.backgroundWorkerShowScopeSetupLoading.WorkerSupportsCancellation = true;
             this.backgroundWorkerShowScopeSetupLoading.DoWork += new System.ComponentModel.DoWorkEventHandler(this.ReportProgress);
             this.backgroundWorkerShowScopeSetupLoading.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.ShowProgress);
-            this.backgroundWorkerShowScopeSetupLoading.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.ReportWorkCompketed);
+            this.backgroundWorkerShowScopeSetupLoading.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.ReportWorkCompleted);
             // 
             // toolTipFunctionalTest
             // 

@@ -144,7 +144,7 @@ namespace AutomatedTestFixture62EM1
             //Check Test Setup
             if (checkBoxSelectFunctional.Checked)
             {
-                ChaneStateToRunningFunctionalTest();
+                ChangeStateToRunningFunctionalTest();
             }
             else if (checkBoxHeartBeat.Checked)
             {
@@ -198,8 +198,8 @@ namespace AutomatedTestFixture62EM1
                     {
                         //stop time logger
                         stopwatch.Stop();
-                        long elapsedTime421Ghz = stopwatch.ElapsedMilliseconds;
-                        DataBuilder.Append(string.Format(@"Elapsed Time  in ms --> {0}", elapsedTime421Ghz));
+                        long elapsedTime = stopwatch.ElapsedMilliseconds;
+                        DataBuilder.Append(string.Format(@"Elapsed Time  in ms --> {0}", elapsedTime));
                         WriteDataToFile(@"FunctionTestTimeLogger.txt");
                     }
                 }
@@ -271,8 +271,8 @@ namespace AutomatedTestFixture62EM1
                     {
                         //stop time logger
                         stopwatch.Stop();
-                        long elapsedTime421Ghz = stopwatch.ElapsedMilliseconds;
-                        DataBuilder.Append(string.Format(@"Elapsed Time  in ms --> {0}", elapsedTime421Ghz));
+                        long elapsedTime = stopwatch.ElapsedMilliseconds;
+                        DataBuilder.Append(string.Format(@"Elapsed Time  in ms --> {0}", elapsedTime));
                         WriteDataToFile(@"FunctionTestTimeLogger.txt");
                     }
                 }
@@ -364,7 +364,7 @@ namespace AutomatedTestFixture62EM1
         /// Make display to conformal coating test before running
         /// </summary>
 
-        private void ChaneStateToRunningFunctionalTest()
+        private void ChangeStateToRunningFunctionalTest()
         {
             foreach (Control _controlitem in groupBoxFunctionalTest.Controls)
             {
@@ -533,7 +533,7 @@ namespace AutomatedTestFixture62EM1
         /// <summary>
         /// Dead Time and TurnOff Delay
         /// </summary>
-        private void RunDeatTimeTest()
+        private void RunDeadTimeTest()
         {
             //Hi Side
             GateSignalValidationTestObj.RunTestDeadtimeHiSide();
@@ -576,10 +576,10 @@ namespace AutomatedTestFixture62EM1
             RunGateSignalFrequencyTest();
             //test2 DSAT Test
             RunDSATTest();
-            //test3 2L TurnoJff
+            //test3 2L TurnOff
             Run2LTurnOffTest();
             //Test4 DeadTime
-            RunDeatTimeTest();
+            RunDeadTimeTest();
             CustomTriggerSetupObj.StopTrigger();
             if (!_IsTestPass)
             {
@@ -596,10 +596,10 @@ namespace AutomatedTestFixture62EM1
                 RunGateSignalFrequencyTest();
                 //test2 DSAT Test
                 RunDSATTest();
-                //test3 2L TurnoJff
+                //test3 2L TurnOff
                 Run2LTurnOffTest();
                 //Test4 DeadTime
-                RunDeatTimeTest();
+                RunDeadTimeTest();
                 CustomTriggerSetupObj.StopTrigger();
             }
         }
@@ -1090,7 +1090,7 @@ namespace AutomatedTestFixture62EM1
             progressBarShowScopeLoading.Value = e.ProgressPercentage;
         }
 
-        private void ReportWorkCompketed(object sender, RunWorkerCompletedEventArgs e)
+        private void ReportWorkCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             ThreadSafe(() => panelShowProgressBarScopeSetupLoading.Visible = false);
             ThreadSafe(() => buttonRunTest.Enabled = true);

@@ -14,10 +14,10 @@ namespace AutomatedTestFixture62EM1
         {
             TekScopeObj = _TekScope;
             TekScopeObj.SetupFileName = _scopesetupfilename;
-            RunInitiaScopeSetup();
+            RunInitialScopeSetup();
         }
 
-        private void RunInitiaScopeSetup()
+        private void RunInitialScopeSetup()
         {
             if (TekScopeObj._IsConnected)
             {

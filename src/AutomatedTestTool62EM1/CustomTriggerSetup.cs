@@ -153,18 +153,18 @@ namespace AutomatedTestTool62EM1
 
         public void SetCustomTrigger()
         {
-            string hiTopDefault = "00 00 65 01 FF FF";
-            string loTopDefault = "00 00 01 65 FF FF";
-            string hiBotDefault = "00 00 65 01 FF FF";
-            string loBotDefault = "00 00 01 65 FF FF";
+            string trigger1Default = "00 00 65 01 FF FF";
+            string trigger2Default = "00 00 01 65 FF FF";
+            string trigger3Default = "00 00 65 01 FF FF";
+            string trigger4Default = "00 00 01 65 FF FF";
             
-            string hiIntHatDefault = "00 00 FF FF FF FF";
-            string loIntHatDefault = "00 00 FF FF FF FF";
+            string trigger5Default = "00 00 FF FF FF FF";
+            string trigger6Default = "00 00 FF FF FF FF";
 
-            string hiBotPadDefault = "00 00 FF FF FF FF";
-            string loBotPadDefault = "00 00 FF FF FF FF";
-            string cmd = "FF " + hiTopDefault + " " + loTopDefault + " " + hiBotDefault + " " + loBotDefault + " " +
-                                  hiIntHatDefault + " " + loIntHatDefault + " " + hiBotPadDefault + " " + loBotPadDefault;
+            string trigger7Default = "00 00 FF FF FF FF";
+            string trigger8Default = "00 00 FF FF FF FF";
+            string cmd = "FF " + trigger1Default + " " + trigger2Default + " " + trigger3Default + " " + trigger4Default + " " +
+                                  trigger5Default + " " + trigger6Default + " " + trigger7Default + " " + trigger8Default;
             var cmdsAsHex = cmd.Split().Select(s => Convert.ToByte(s, 16)).ToArray();
 
             USB_OUTBuffer[0] = TestCommandList62EM1.Trig_Set_All;

@@ -188,7 +188,7 @@ namespace AutomatedTestTool62EM1
             buttonRunTest.Enabled = true;
             if (checkBoxSelectFunctional.Checked)
             {
-                ChaneStateToRunningFunctionalTest();
+                ChangeStateToRunningFunctionalTest();
             }
             else if (checkBoxHeartBeat.Checked)
             {
@@ -392,7 +392,7 @@ namespace AutomatedTestTool62EM1
             FileReadWriteObj = null;
         }
 
-        private void ChaneStateToRunningFunctionalTest()
+        private void ChangeStateToRunningFunctionalTest()
         {
             //Clear Functional Test Resluts 
             foreach (var item in groupBoxFunctionalTest.Controls)

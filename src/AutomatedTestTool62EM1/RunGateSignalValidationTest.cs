@@ -40,11 +40,11 @@ namespace AutomatedTestTool62EM1
         {
             this.TekScopeObj = _TekScope;
             this.TekScopeObj.SetupFileName = _scopesetupfilename;
-            this.RunInitiaScopeSetup();
+            this.RunInitialScopeSetup();
             
         }
         #region IGateSignalTest Implementation
-        private void RunInitiaScopeSetup()
+        private void RunInitialScopeSetup()
         {
             if (TekScopeObj._IsConnected)
             {
