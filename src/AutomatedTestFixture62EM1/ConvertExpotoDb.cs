@@ -12,8 +12,7 @@ namespace AutomatedTestFixture62EM1
             NumberStyles.AllowLeadingSign |
             NumberStyles.AllowDecimalPoint |
             NumberStyles.AllowThousands |
-            NumberStyles.AllowExponent |
-            NumberStyles.AllowDecimalPoint;
+            NumberStyles.AllowExponent;
 
         IFormatProvider provider = CultureInfo.CreateSpecificCulture("en-GB");
 

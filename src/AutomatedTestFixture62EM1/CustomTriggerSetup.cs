@@ -119,15 +119,15 @@ namespace AutomatedTestFixture62EM1
 
         public void SelectTriggerOperationModeToContinuous()
         {
-            USB_OUTBuffer[0] = 0xF1; // select trigger operation mode
-            USB_OUTBuffer[1] = 0xFF;   // continuous mode selected
+            USB_OUTBuffer[0] = TestCommandList62EM1.Triggers_Continuous_One_Shot; // select trigger operation mode
+            USB_OUTBuffer[1] = TestCommandList62EM1.Trig_Continuous_Mode;   // continuous mode selected
             VALNEBEXCommLibObj.WriteToDevice(USB_OUTBuffer);
         }
 
         public void SelectClockFrequency()
         {
-            USB_OUTBuffer[0] = 0xF2;    // select clock frequency
-            USB_OUTBuffer[1] = 0x02;   // 1Mhz clock selected
+            USB_OUTBuffer[0] = TestCommandList62EM1.Triggers_Clock_Select;    // select clock frequency
+            USB_OUTBuffer[1] = TestCommandList62EM1.Trig_1Mhz_Clk_Sel;   // 1Mhz clock selected
             VALNEBEXCommLibObj.WriteToDevice(USB_OUTBuffer);
         }
 
@@ -172,23 +172,23 @@ namespace AutomatedTestFixture62EM1
 
         private void EndTest()
         {
-            byte[] temp = new byte[13];
+            byte[] buffer = new byte[13];
 
-            temp[0] = TestCommandList62EM1.Write_PIC_Test_Board_Control_Regs;
-            temp[1] = TestCommandList62EM1.BUT_Volt_Disable;
-            temp[2] = TestCommandList62EM1.Trig_PU_V_Disable;
-            temp[3] = TestCommandList62EM1.Stat_PU_V_Disable;
-            temp[4] = TestCommandList62EM1.DigIn_PU_V_Disable;
-            temp[5] = TestCommandList62EM1.Trig_Continuous_Mode;
-            temp[6] = TestCommandList62EM1.Trig_1Mhz_Clk_Sel;
-            temp[7] = TestCommandList62EM1.Trig_Stop_Mode;
-            temp[8] = TestCommandList62EM1.Temp_HV_PWM_Disable;
-            temp[9] = 0x00;
-            temp[10] = 0x00;
-            temp[11] = 0x00;
-            temp[12] = 0x00;
+            buffer[0] = TestCommandList62EM1.Write_PIC_Test_Board_Control_Regs;
+            buffer[1] = TestCommandList62EM1.BUT_Volt_Disable;
+            buffer[2] = TestCommandList62EM1.Trig_PU_V_Disable;
+            buffer[3] = TestCommandList62EM1.Stat_PU_V_Disable;
+            buffer[4] = TestCommandList62EM1.DigIn_PU_V_Disable;
+            buffer[5] = TestCommandList62EM1.Trig_Continuous_Mode;
+            buffer[6] = TestCommandList62EM1.Trig_1Mhz_Clk_Sel;
+            buffer[7] = TestCommandList62EM1.Trig_Stop_Mode;
+            buffer[8] = TestCommandList62EM1.Temp_HV_PWM_Disable;
+            buffer[9] = 0x00;
+            buffer[10] = 0x00;
+            buffer[11] = 0x00;
+            buffer[12] = 0x00;
 
-            VALNEBEXCommLibObj.WriteToDevice(temp);
+            VALNEBEXCommLibObj.WriteToDevice(buffer);
             System.Threading.Thread.Sleep(100);
         }
     }

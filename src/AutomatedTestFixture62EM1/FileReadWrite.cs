@@ -46,13 +46,11 @@ namespace AutomatedTestFixture62EM1
 
         private String GetFilePath()
         {
-            String Path = String.Empty;
             String currentPath = AppDomain.CurrentDomain.BaseDirectory;
-            DirectoryInfo directoryInfo = Directory.GetParent(Directory.GetParent(Directory.GetParent(currentPath).FullName.ToString()).FullName.ToString());
-            String parentDirectoryName = directoryInfo.FullName.ToString();
-            Path = System.IO.Path.Combine(parentDirectoryName, folderName);
-            String file = System.IO.Path.Combine(Path, fileName); ;
-            return file;
+            DirectoryInfo directoryInfo = Directory.GetParent(Directory.GetParent(Directory.GetParent(currentPath).FullName).FullName);
+            String parentDirectoryName = directoryInfo.FullName;
+            String folderPath = Path.Combine(parentDirectoryName, folderName);
+            return Path.Combine(folderPath, fileName);
         }
 
         public void SetFileName(String fileName)

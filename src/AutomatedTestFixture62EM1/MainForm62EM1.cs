@@ -1034,7 +1034,6 @@ namespace AutomatedTestFixture62EM1
 
                 if (openFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    string filename = openFileDialog.FileName;
                     Stream myFileStream = openFileDialog.OpenFile();
                     using (StreamReader streamReader = new StreamReader(myFileStream))
                     {

@@ -70,7 +70,7 @@ namespace AutomatedTestFixture62EM1
                 Array.Clear(Data, 0, Data.Length);
                 return;
             }
-            Array.Copy(inData.Data, (Array)Data, inData.Data.Length);
+            Array.Copy(inData.Data, Data, inData.Data.Length);
         }
 
         void _device_Removed()

@@ -139,15 +139,15 @@ namespace AutomatedTestTool62EM1
 
         public void SelectTriggerOperationModeToContinuous()
         {
-            USB_OUTBuffer[0] = 241;
-            USB_OUTBuffer[1] = 255;
+            USB_OUTBuffer[0] = TestCommandList62EM1.Triggers_Continuous_One_Shot;
+            USB_OUTBuffer[1] = TestCommandList62EM1.Trig_Continuous_Mode;
             VALNEBEXCommLibObj.WriteToDevice(USB_OUTBuffer);
         }
 
         public void SelectClockFrequency()
         {
-            USB_OUTBuffer[0] = 242;
-            USB_OUTBuffer[1] = 2;
+            USB_OUTBuffer[0] = TestCommandList62EM1.Triggers_Clock_Select;
+            USB_OUTBuffer[1] = TestCommandList62EM1.Trig_1Mhz_Clk_Sel;
             VALNEBEXCommLibObj.WriteToDevice(USB_OUTBuffer);
         }
 

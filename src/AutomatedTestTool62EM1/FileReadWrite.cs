@@ -90,9 +90,7 @@ namespace AutomatedTestTool62EM1
 
         private string GetFilePath()
         {
-            string folderPath =
-                Path.Combine(Path.Combine(Directory.GetParent(Directory.GetParent(Directory.GetParent(AppDomain.CurrentDomain.BaseDirectory).FullName.ToString()).FullName.ToString()).FullName.ToString(), folderName), fileName);
-            return folderPath;
+            return Path.Combine(Path.Combine(Directory.GetParent(Directory.GetParent(Directory.GetParent(AppDomain.CurrentDomain.BaseDirectory).FullName).FullName).FullName, folderName), fileName);
         }
     }
 }

@@ -233,9 +233,6 @@ namespace AutomatedTestTool62EM1
                 if (_log == true)
                 {
                     _stopWatch.Stop();
-
-                    // Get the elapsed time as a TimeSpan value.
-                    TimeSpan ts = _stopWatch.Elapsed;
                     long ms = _stopWatch.ElapsedMilliseconds;
                     DataBuilder.Append(string.Format("Elapsed Time  in ms --> {0}", ms));
                     WriteDataToFile("FunctionTestTimeLogger.txt");
@@ -311,11 +308,6 @@ namespace AutomatedTestTool62EM1
                 if (_log == true)
                 {
                     _stopWatch.Stop();
-
-                    // Get the elapsed time as a TimeSpan value.
-                    TimeSpan ts = _stopWatch.Elapsed;
-
-                    // Format and display the TimeSpan value.
                     long ms = _stopWatch.ElapsedMilliseconds;
                     DataBuilder.Append(string.Format("Elapsed Time  in ms --> {0}", ms));
                     WriteDataToFile("FunctionTestTimeLogger.txt");
@@ -343,7 +335,7 @@ namespace AutomatedTestTool62EM1
         private void TurnOnPowerToBUT()
         {
             KeithlyPowerSupplyControlObj.SetChannel = 2;
-            KeithlyPowerSupplyControlObj.SetVoltage = 15;
+            KeithlyPowerSupplyControlObj.SetVoltage = TestCommandList62EM1.NOMINAL_VOLTAGE;
             KeithlyPowerSupplyControlObj.SetCurrent = 0.50; //500mA
             KeithlyPowerSupplyControlObj.SetIVOut();
 
@@ -1175,10 +1167,9 @@ namespace AutomatedTestTool62EM1
 
                 if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
-                    string FilePath = openFileDialog1.FileName;
-                    using (StreamReader b = new StreamReader(openFileDialog1.OpenFile()))
+                    using (StreamReader streamReader = new StreamReader(openFileDialog1.OpenFile()))
                     {
-                        string fileContentTmp = b.ReadToEnd();
+                        fileContent = streamReader.ReadToEnd();
                     }
                 }
             }
@@ -1186,10 +1177,8 @@ namespace AutomatedTestTool62EM1
 
         private void onFormLoad(object sender, EventArgs e)
         {
-            {
-                string version = FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location).FileVersion;
-                Text = Text + "-v" + version;
-            }
+            string version = FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location).FileVersion;
+            Text = Text + "-v" + version;
             if (CheckDeviceConnectionStatus() == false)
             {
                 Application.Exit();

@@ -7,7 +7,7 @@ namespace AutomatedTestTool62EM1
         public string Val { private set;  get; }
         private IGateSignalValidationTest GateSignalValidationTestObj;
         public bool _IsTestPass { private set; get; }
-        private ConvertExpotoDb temp; 
+        private ConvertExpotoDb deadTime; 
         private GetLimitsDeadTime _deadtimeLimit;
 
         public RunDeadTimeTest(IGateSignalValidationTest _GateSignalValidationTestObj, GetLimitsDeadTime _DtLimit)
@@ -23,13 +23,13 @@ namespace AutomatedTestTool62EM1
             _IsTestPass = true;
 
             GateSignalValidationTestObj.RunTestDeadtimeHiSide();
-            temp = new ConvertExpotoDb(GateSignalValidationTestObj.Result);
+            deadTime = new ConvertExpotoDb(GateSignalValidationTestObj.Result);
 
-            if (temp.dtVal < _deadtimeLimit.LValue || temp.dtVal > _deadtimeLimit.UValue)
+            if (deadTime.dtVal < _deadtimeLimit.LValue || deadTime.dtVal > _deadtimeLimit.UValue)
             {
                 _IsTestPass = false;
             }
-            Val = temp.dtVal.ToString();
+            Val = deadTime.dtVal.ToString();
         }
 
 
@@ -38,13 +38,13 @@ namespace AutomatedTestTool62EM1
             _IsTestPass = true;
 
             GateSignalValidationTestObj.RunTestDeadtimeLoSide();
-            temp = new ConvertExpotoDb(GateSignalValidationTestObj.Result);
+            deadTime = new ConvertExpotoDb(GateSignalValidationTestObj.Result);
 
-            if (temp.dtVal < _deadtimeLimit.LValue || temp.dtVal > _deadtimeLimit.UValue)
+            if (deadTime.dtVal < _deadtimeLimit.LValue || deadTime.dtVal > _deadtimeLimit.UValue)
             {
                 _IsTestPass = false;
             }
-            Val = temp.dtVal.ToString();
+            Val = deadTime.dtVal.ToString();
         }
     }
 }

@@ -23,10 +23,10 @@ namespace AutomatedTestTool62EM1
             _IsPass = true;
             GateSignalValidationTestObj.SetupScopeToMeasureLoSideTrigFreq();
 
-            ConvertExpotoDb temp = new ConvertExpotoDb(GateSignalValidationTestObj.Result);
-            Val = temp.FreqVal.ToString();
+            ConvertExpotoDb frequency = new ConvertExpotoDb(GateSignalValidationTestObj.Result);
+            Val = frequency.FreqVal.ToString();
             
-            if (temp.FreqVal < _limitsFreq.LValue || temp.FreqVal > _limitsFreq.UValue)
+            if (frequency.FreqVal < _limitsFreq.LValue || frequency.FreqVal > _limitsFreq.UValue)
             {
                _IsPass = false;
             }
@@ -37,9 +37,9 @@ namespace AutomatedTestTool62EM1
             _IsPass = true;
             GateSignalValidationTestObj.SetupScopeToMeasureHiSideTrigFreq();
 
-            ConvertExpotoDb temp = new ConvertExpotoDb(GateSignalValidationTestObj.Result);
-            Val = temp.FreqVal.ToString();
-            if (temp.FreqVal < _limitsFreq.LValue || temp.FreqVal > _limitsFreq.UValue)
+            ConvertExpotoDb frequency = new ConvertExpotoDb(GateSignalValidationTestObj.Result);
+            Val = frequency.FreqVal.ToString();
+            if (frequency.FreqVal < _limitsFreq.LValue || frequency.FreqVal > _limitsFreq.UValue)
             {
                 _IsPass = false;
             }
