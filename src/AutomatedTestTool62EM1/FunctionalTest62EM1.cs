@@ -1,4 +1,9 @@
-using System;using System.Collections.Generic;using System.Linq;using System.Text;using System.Threading.Tasks;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.Threading.Tasks;
+
 namespace AutomatedTestTool62EM1
 {
   public class FunctionalTest62EM1 : IFunctionalTest62EM1, IDisposable

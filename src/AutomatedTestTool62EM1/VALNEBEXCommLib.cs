@@ -7,9 +7,9 @@ using HidLibrary;
 namespace AutomatedTestTool62EM1
 {
     
-    #region Data Members and Properties
     public class VALNEBEXCommLib : IPCTSCommLib
     {
+        #region Data Members and Properties
         public delegate void UpdateEvents(object sender, EventArgsCommon args);
         public event UpdateEvents UpdateStatus;
         private static HidDevice _device;
